@@ -671,7 +671,7 @@ namespace ffdt
             // |= adds TLS 1.1 and 1.2 to the protocols already enabled rather than replacing them.
             // The release server is reached over HTTPS.
             ServicePointManager.SecurityProtocol |= SecurityProtocolType.Tls12 | SecurityProtocolType.Tls11;
-            global.releases = "https://ftp.mozilla.org/pub/firefox/releases/";
+            global.releases = System.Configuration.ConfigurationManager.AppSettings["releases"];
             global.filname = "/Firefox Setup ";
             global.extension = ".exe";
             global.cancelDl = false;
