@@ -2,7 +2,7 @@
 """Stand-in for the browser release server that the program reads through its "releases" setting.
 
 Serves a folder laid out like the release tree (see make_release_tree.py) under the URL path
-/pub/firefox/releases/ on 127.0.0.1. Files answer GET and HEAD with Content-Length; a folder
+/pub/firefox/releases/ on 127.0.0.1. Files answer GET and HEAD with Content-Length, and are sent in paced chunks; a folder
 answers with an HTML listing whose links are quoted absolute hrefs to its entries.
 
 Usage: release_server.py PORT FOLDER
@@ -11,6 +11,7 @@ import html
 import io
 import os
 import sys
+import time
 import urllib.parse
 from functools import partial
 from http.server import SimpleHTTPRequestHandler, ThreadingHTTPServer
@@ -27,6 +28,12 @@ class Handler(SimpleHTTPRequestHandler):
 
     def translate_path(self, path):
         return super().translate_path("/" + urllib.parse.urlsplit(path).path[len(PREFIX):])
+
+    def copyfile(self, source, outputfile):
+        # Paced, as over a real network, so that a download shows progress and can be cancelled.
+        for chunk in iter(lambda: source.read(64 * 1024), b""):
+            outputfile.write(chunk)
+            time.sleep(0.05)
 
     def list_directory(self, path):
         base = urllib.parse.urlsplit(self.path).path
