@@ -2,8 +2,9 @@
 """Stand-in for the browser release server that the program reads through its "releases" setting.
 
 Serves a folder laid out like the release tree (see make_release_tree.py) under the URL path
-/pub/firefox/releases/ on 127.0.0.1. Files answer GET and HEAD with Content-Length, and are sent in paced chunks; a folder
-answers with an HTML listing whose links are quoted absolute hrefs to its entries.
+/pub/firefox/releases/ on 127.0.0.1. Files answer GET and HEAD with Content-Length, and are
+sent in paced chunks; a folder answers with an HTML listing whose links are quoted absolute
+hrefs to its entries.
 
 Usage: release_server.py PORT FOLDER
 """

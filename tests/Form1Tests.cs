@@ -32,6 +32,14 @@ public class Form1Tests
         return path;
     }
 
+    /// <summary>Download, then wait until it has finished.</summary>
+    string Downloaded(string name)
+    {
+        string path = Download(name);
+        fx.WaitFor(() => ((ToolStripStatusLabel)fx.Item("statusStrip1", "slPlace")).IsLink);
+        return path;
+    }
+
     [Fact]
     public void StartListsNewestPlainVersionsAndReportsAnUnreachableServer()
     {
@@ -117,8 +125,7 @@ public class Form1Tests
     [Fact]
     public void DownloadSavesTheInstallerAndItsChecksums()
     {
-        string path = Download("ffdt-test.exe");
-        fx.WaitFor(() => ((ToolStripStatusLabel)fx.Item("statusStrip1", "slPlace")).IsLink);
+        string path = Downloaded("ffdt-test.exe");
 
         byte[] bytes = File.ReadAllBytes(path);
         Assert.Equal(File.ReadAllBytes(Path.Combine(fx.Tree, "65.0", "win64", "en-US", "Firefox Setup 65.0.exe")), bytes);
@@ -159,8 +166,7 @@ public class Form1Tests
     [Fact]
     public void CopyInfoPutsTheDownloadOnTheClipboard()
     {
-        string path = Download("ffdt-copy.exe");
-        fx.WaitFor(() => ((ToolStripStatusLabel)fx.Item("statusStrip1", "slPlace")).IsLink);
+        string path = Downloaded("ffdt-copy.exe");
         File.Delete(path);
 
         string text = fx.Ui(() =>
