@@ -61,7 +61,7 @@ namespace ffdt
             public static string sha256;
 
             /// <summary>
-            /// Set by btnCancel_Click and cleared by the next progress event once it has cancelled.
+            /// Set by btnCancel_Click, and cleared by the next progress event or the next download.
             /// </summary>
             public static bool cancelDl;
         }
@@ -73,6 +73,11 @@ namespace ffdt
         /// Set by fullFileDataOut. Used as the file name when the extended filename option is on.
         /// </summary>
         private string ffName = "";  // eredeti file name
+
+        /// <summary>
+        /// The client of the download in progress, so that btnCancel_Click can stop it.
+        /// </summary>
+        private WebClient dlClient;
 
         public Form1()
         {
@@ -428,6 +433,8 @@ namespace ffdt
 
                 wc.DownloadFileCompleted += new AsyncCompletedEventHandler(wc_DownloadFileCompleted);
                 wc.DownloadProgressChanged += new DownloadProgressChangedEventHandler(wc_DownloadProgressChanged);
+                dlClient = wc;
+                global.cancelDl = false;
 
                 // The download goes to a temporary name with fragmentExt. Only a finished file is
                 // renamed to the chosen name, so an interrupted download never sits under that
@@ -446,8 +453,8 @@ namespace ffdt
         /// </summary>
         void wc_DownloadProgressChanged(object sender, DownloadProgressChangedEventArgs e)
         {
-            // Cancelling takes effect only here, on the next progress event after btnCancel_Click
-            // sets the flag. The flag is cleared so the next download does not stop at once.
+            // btnCancel_Click has already cancelled. A progress event still queued then only
+            // clears the flag.
             if (global.cancelDl)
             {
                 global.cancelDl = false;
@@ -552,8 +559,8 @@ namespace ffdt
         /// </summary>
         private void btnCancel_Click(object sender, EventArgs e)
         {
-            // The download itself stops only on the next progress event, which checks this flag.
             global.cancelDl = true;
+            dlClient.CancelAsync();
             plBit.Enabled = true;
             plLang.Enabled = true;
             plVersion.Enabled = true;

@@ -161,6 +161,22 @@ public class Form1Tests
         fx.WaitFor(() => fx.Item("statusStrip1", "slMessage").Text == "The download has been cancelled");
         Assert.False(File.Exists(path));
         Assert.False(File.Exists(path + Form1.global.fragmentExt));
+
+        // A stalled download, with no progress event to come, stops too, and the next one finishes.
+        Download("ffdt-cancel.exe");
+        fx.WaitFor(() => fx.Find<ProgressBar>("progressBar1").Value > 0);
+        fx.Signal("STOP");
+        try
+        {
+            System.Threading.Thread.Sleep(1000);
+            fx.Ui(() => fx.Find<Button>("btnCancel").PerformClick());
+            fx.WaitFor(() => fx.Item("statusStrip1", "slMessage").Text == "The download has been cancelled");
+        }
+        finally
+        {
+            fx.Signal("CONT");
+        }
+        File.Delete(Downloaded("ffdt-cancel.exe"));
     }
 
     [Fact]

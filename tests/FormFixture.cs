@@ -92,6 +92,12 @@ public sealed class FormFixture : IDisposable
         return dialog.Controls.OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown);
     }
 
+    /// <summary>Sends the stand-in a signal, such as STOP to stall it and CONT to resume it.</summary>
+    public void Signal(string name)
+    {
+        Process.Start("kill", "-" + name + " " + server.Id).WaitForExit();
+    }
+
     public void WaitFor(Func<bool> done)
     {
         var watch = Stopwatch.StartNew();
