@@ -332,7 +332,7 @@ namespace ffdt
 			this.slUrl.Name = "slUrl";
 			this.slUrl.Size = new System.Drawing.Size(120, 25);
 			this.slUrl.Text = "CalvoDex.Info";
-			this.slUrl.Click += new System.EventHandler(this.toolStripStatusLabel2_Click);
+			this.slUrl.Click += new System.EventHandler(this.slUrl_Click);
 			// 
 			// pbFlag
 			// 

@@ -828,7 +828,7 @@ namespace ffdt
             fullFileDataOut();
         }
 
-        private void toolStripStatusLabel2_Click(object sender, EventArgs e)
+        private void slUrl_Click(object sender, EventArgs e)
         {
             try
             {
