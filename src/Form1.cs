@@ -367,9 +367,7 @@ namespace ffdt
             };
             // Every language code in nyelvek needs an entry in picDict too, or this indexer
             // throws.
-            Bitmap kep = picDict[global.language]; 
-
-            pbFlag.Image = kep;
+            pbFlag.Image = picDict[global.language];
         }
 
         /// <summary>
@@ -797,9 +795,7 @@ namespace ffdt
                     // plain versions. btnStart_Click appends "esr" again when it builds the URL.
                     if (vanBenneEsr(stableRaw[i]) == true)
                     {
-                        string writter = stableRaw[i];
-                        writter = writter.Replace("esr", "");     // csak ki legyen az eredmény szűrve
-                        global.stableRaw.Add(writter);    // esr-es verziók beleírása
+                        global.stableRaw.Add(stableRaw[i].Replace("esr", ""));    // esr-es verziók beleírása
                     }
                 }
             }
@@ -808,7 +804,7 @@ namespace ffdt
 
             // Last() throws on an empty list, so the release page must have yielded at least one
             // version that passed the filter above.
-            global.latestVer = global.stableRaw.Last(); ;
+            global.latestVer = global.stableRaw.Last();
 
             // az utolsó 50 esik bele, ezáltal kevesebb adatot kell összehasonlítani
             for (int i = global.stableRaw.Count - global.darab; i < global.stableRaw.Count; i++)
@@ -943,9 +939,8 @@ namespace ffdt
             try
             {
                 string url = "https://www.virustotal.com/#/file/";
-                string sub = "";
                 // The page is looked up by the SHA-256 computed after the last finished download.
-                Process.Start(url + global.sha256 + sub);
+                Process.Start(url + global.sha256);
             }
             catch (Exception ex)
             {
